@@ -12,6 +12,7 @@ namespace TalroDor.VSRATE
 
         void Update()
         {
+            SetText();
         }
         public void OnClicked()
         {
