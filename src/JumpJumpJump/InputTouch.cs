@@ -41,13 +41,10 @@ namespace TalroDor.JumpJumpJump
                 // Always true in this branch, since it is only reached on a mobile platform.
                 if (Application.isMobilePlatform || Application.isEditor)
                 {
-                    int _touchCount = Input.touchCount;
-                    if (_touchCount > 0)
+                    if (Input.touchCount > 0)
                     {
                         // Only the first touch is read; other fingers never raise events.
-                        Touch _touch = Input.GetTouch(0);
-                        TouchPhase _touchPhase = _touch.phase;
-                        switch (_touchPhase)
+                        switch (Input.GetTouch(0).phase)
                         {
                             case TouchPhase.Began:
 
